@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class BaseView : MonoBehaviour {
+	// Awake comes before any context's Start
+	void Awake () {
+		Init ();
+	}
+
+	public virtual void Init () {
+	}
+
+	protected virtual void OnApplicationPause (bool pauseStatus) {
+	}
+}
