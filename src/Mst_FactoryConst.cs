@@ -21,10 +21,3 @@ public class Mst_FactoryConst : ScriptableObject {
 		return maxLevel;
 	}
 }
-
-/// <summary>
-/// ストーリーマスター (Resources/Mst_StoryConst): one story per factory level
-/// </summary>
-public class Mst_StoryConst : ScriptableObject {
-	public List<RecordStoryInfoModel> storyList = new List<RecordStoryInfoModel> ();
-}
