@@ -47,7 +47,6 @@ namespace UnityEngine {
 		public Component AddComponent (Type type) {
 			Component component = (Component)Activator.CreateInstance (type);
 			component.gameObject = this;
-			component.name = name;
 			components.Add (component);
 			return component;
 		}
