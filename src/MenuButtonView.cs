@@ -27,19 +27,18 @@ public class MenuButtonView : BaseView
     {
 		// The scene names must match these case labels exactly. Any other scene greys the Working
 		// button.
-		string now_scene_name = Application.loadedLevelName;
-		switch(now_scene_name){
+		switch(Application.loadedLevelName){
 			//今いるところのボタンをグレー表示
-		case "Working":
+		case SceneConst.SceneWorking:
 			menuButtons.FindChild("Working/Image").GetComponent<Image>().color = Color.gray;
 			break;
-		case "IllustratedBook":
+		case SceneConst.SceneIllustratedBook:
 			menuButtons.FindChild("IllustratedBook/Image").GetComponent<Image>().color = Color.gray;
 			break;
-		case "Equipment":
+		case SceneConst.SceneEquipment:
 			menuButtons.FindChild("Equipment/Image").GetComponent<Image>().color = Color.gray;
 			break;
-		case "Record":
+		case SceneConst.SceneRecord:
 			menuButtons.FindChild("Record/Image").GetComponent<Image>().color = Color.gray;
 			break;
 		default:
@@ -65,7 +64,7 @@ public class MenuButtonView : BaseView
     public void OnClickWorkingButton()
     {
 		// A tap on the current section's button does nothing and is not counted.
-		if(Application.loadedLevelName == "Working")
+		if(Application.loadedLevelName == SceneConst.SceneWorking)
 		{
 			return;
 		}
@@ -77,7 +76,7 @@ public class MenuButtonView : BaseView
 
     public void OnClickIllustratedBookButton()
     {
-		if(Application.loadedLevelName == "IllustratedBook")
+		if(Application.loadedLevelName == SceneConst.SceneIllustratedBook)
 		{
 			return;
 		}
@@ -88,7 +87,7 @@ public class MenuButtonView : BaseView
 
     public void OnClickEquipmentButton()
     {
-		if(Application.loadedLevelName == "Equipment")
+		if(Application.loadedLevelName == SceneConst.SceneEquipment)
 		{
 			return;
 		}
@@ -100,7 +99,7 @@ public class MenuButtonView : BaseView
 
     public void OnClickRecordButton()
     {
-		if(Application.loadedLevelName == "Record")
+		if(Application.loadedLevelName == SceneConst.SceneRecord)
 		{
 			return;
 		}
