@@ -10,10 +10,7 @@ public class OtherService
     /// <param name="loadJson"></param>
     public void UpdateUserInfo(string loadJson)
     {
-        UserInfoConst.UserInfoModel UserInfoModels = new UserInfoConst.UserInfoModel();
-
-        // The model created above is replaced by the parsed result.
-        UserInfoModels = JsonMapper.ToObject<UserInfoConst.UserInfoModel>(loadJson);
+        UserInfoConst.UserInfoModel UserInfoModels = JsonMapper.ToObject<UserInfoConst.UserInfoModel>(loadJson);
 
         //デバイスコード復号化
         CryptographyUtils _cryptographyUtils = new CryptographyUtils();
@@ -65,14 +62,11 @@ public class OtherService
     /// </summary>
     public void UpdateUserOtherInfo()
     {
-        UserOtherConst.OtherConfigModel UserInfoModels = new UserOtherConst.OtherConfigModel();
-
-        // The singleton's current object is what gets saved. The instance created above is
-        // discarded.
-        UserInfoModels = SingletonScriptableObject<UserOtherConst>.Instance.UserOtherInfo;
+        // The singleton's current object is what gets saved.
+        UserOtherConst.OtherConfigModel UserOtherModels = SingletonScriptableObject<UserOtherConst>.Instance.UserOtherInfo;
 
         //オブジェクトをJSONに変換
-        string json = JsonMapper.ToJson(UserInfoModels);
+        string json = JsonMapper.ToJson(UserOtherModels);
 		// This key must match the one LoadUserOtherInfo reads.
 		EasySaveUtils.SaveData(json,"UserOtherInfo?tag=json");
     }
