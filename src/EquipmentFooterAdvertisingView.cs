@@ -104,15 +104,15 @@ public class EquipmentFooterAdvertisingView : MonoBehaviour {
 		Vector3 imageAreaPosition = Camera.main.WorldToScreenPoint(imageArea.position);
 
 		// Viewの表示座標を求める
-		var left_Bottom = (Vector2)imageAreaPosition - new Vector2 (areaSize.x / 2f, areaSize.y / 2f - areaSize.y);
-		var left_Top = left_Bottom - new Vector2 (0, areaSize.y);
-		var right_Bottom = left_Bottom + new Vector2 (areaSize.x, 0);
+		var left_Top = (Vector2)imageAreaPosition - new Vector2 (areaSize.x / 2f, areaSize.y / 2f - areaSize.y);
+		var left_Bottom = left_Top - new Vector2 (0, areaSize.y);
+		var right_Top = left_Top + new Vector2 (areaSize.x, 0);
 
-		left = (int)left_Bottom.x;
+		left = (int)left_Top.x;
 		// Margins are distances from each screen edge, so top and right are taken from the screen
 		// size.
-		top = (int)(Screen.height - left_Bottom.y);
-		bottom = (int)left_Top.y;
-		right = (int)(Screen.width - right_Bottom.x);
+		top = (int)(Screen.height - left_Top.y);
+		bottom = (int)left_Bottom.y;
+		right = (int)(Screen.width - right_Top.x);
 	}
 }

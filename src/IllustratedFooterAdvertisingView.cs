@@ -114,16 +114,16 @@ public class IllustratedFooterAdvertisingView : MonoBehaviour
         // pos is the area's centre in pixels. The x value moves left by half the width, and the y
         // value moves up by half the height. For example, centre (540,300) with size 600x100 gives
         // (240,350).
-        Vector2 pointOuter = (Vector2)pos - new Vector2((size.x / 2.0f), (size.y / 2.0f)-size.y); //左上の点
+        Vector2 pointLeftTop = (Vector2)pos - new Vector2((size.x / 2.0f), (size.y / 2.0f)-size.y); //左上の点
 
-        Vector2 pointInner = pointOuter - new Vector2(0, size.y); //左下の点
-        Vector2 pointInnerRight = pointOuter + new Vector2(size.x, 0);//右上の点
+        Vector2 pointLeftBottom = pointLeftTop - new Vector2(0, size.y); //左下の点
+        Vector2 pointRightTop = pointLeftTop + new Vector2(size.x, 0);//右上の点
 
         // Margins are distances from each screen edge, and screen y counts up from the bottom.
         // With the example on a 1080x1920 screen: left 240, top 1570, bottom 250, right 240.
-        left = (int)pointOuter.x;
-        top = (int)(Screen.height - pointOuter.y);
-        bottom = (int)pointInner.y;
-        right = (int)(Screen.width - pointInnerRight.x);
+        left = (int)pointLeftTop.x;
+        top = (int)(Screen.height - pointLeftTop.y);
+        bottom = (int)pointLeftBottom.y;
+        right = (int)(Screen.width - pointRightTop.x);
     }
 }

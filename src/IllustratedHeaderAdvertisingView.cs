@@ -110,16 +110,16 @@ public class IllustratedHeaderAdvertisingView : MonoBehaviour
 
         // This converts the centre point to the top-left corner. For example, centre (540,1700)
         // with size 600x100 gives (240,1750).
-        Vector2 pointOuter = (Vector2)pos - new Vector2((size.x / 2.0f), (size.y / 2.0f)-size.y); //左上の点
+        Vector2 pointLeftTop = (Vector2)pos - new Vector2((size.x / 2.0f), (size.y / 2.0f)-size.y); //左上の点
 
-        Vector2 pointInner = pointOuter - new Vector2(0, size.y); //左下の点
-        Vector2 pointInnerRight = pointOuter + new Vector2(size.x, 0);//右上の点
+        Vector2 pointLeftBottom = pointLeftTop - new Vector2(0, size.y); //左下の点
+        Vector2 pointRightTop = pointLeftTop + new Vector2(size.x, 0);//右上の点
 
         // These are distances from each screen edge, with y counted up from the bottom. For the
         // example on 1080x1920: left 240, top 170, bottom 1650, right 240.
-        left = (int)pointOuter.x;
-        top = (int)(Screen.height - pointOuter.y);
-        bottom = (int)pointInner.y;
-        right = (int)(Screen.width - pointInnerRight.x);
+        left = (int)pointLeftTop.x;
+        top = (int)(Screen.height - pointLeftTop.y);
+        bottom = (int)pointLeftBottom.y;
+        right = (int)(Screen.width - pointRightTop.x);
     }
 }
