@@ -86,7 +86,7 @@ public class EquipmentFooterAdvertisingView : MonoBehaviour {
 	public void GetViewPoint () {
 		// Hierarchy参照
 		Transform uiContentCanvas = transform.root.FindChild("UIContentCanvas");
-		Transform imageArea = uiContentCanvas.FindChild("Offset/ImageArea").GetComponent<Transform>();
+		Transform imageArea = uiContentCanvas.FindChild("Offset/ImageArea");
 		RectTransform imageAreaRectTransform = uiContentCanvas.FindChild("Offset/ImageArea").GetComponent<RectTransform>();
 
 		// 画面サイズと、基準サイズからアスペクト比（倍率）を求める

@@ -96,7 +96,7 @@ public class IllustratedFooterAdvertisingView : MonoBehaviour
         // These child paths are fixed. Renaming any object in the hierarchy makes FindChild return
         // null.
         Transform detailObj = this.transform.root.FindChild("DetailCanvas");
-        Transform posTransform = detailObj.FindChild("Offset/Background/IllustratedFooterAdvertisingArea/ImageArea").GetComponent<Transform>();//RectTransformsの位置
+        Transform posTransform = detailObj.FindChild("Offset/Background/IllustratedFooterAdvertisingArea/ImageArea");//RectTransformsの位置
         RectTransform rect = detailObj.FindChild("Offset/Background/IllustratedFooterAdvertisingArea/ImageArea").GetComponent<RectTransform>();
         Vector2 canvasScale = GameObject.Find("UICanvas").GetComponent<CanvasScaler>().referenceResolution;
         // This is the ratio per axis. For example, a 640x1136 reference on a 1080x1920 screen

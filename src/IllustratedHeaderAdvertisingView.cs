@@ -94,7 +94,7 @@ public class IllustratedHeaderAdvertisingView : MonoBehaviour
         // The ad area is looked up under UICanvas in this object's root. Renaming anything along
         // the path makes FindChild return null.
         Transform uiObj = this.transform.root.FindChild("UICanvas");
-        Transform posTransform = uiObj.FindChild("Offset/IllustratedHeaderAdvertisingArea/ImageArea").GetComponent<Transform>();//RectTransformsの位置
+        Transform posTransform = uiObj.FindChild("Offset/IllustratedHeaderAdvertisingArea/ImageArea");//RectTransformsの位置
         RectTransform rect = uiObj.FindChild("Offset/IllustratedHeaderAdvertisingArea/ImageArea").GetComponent<RectTransform>();
         Vector2 canvasScale = GameObject.Find("UICanvas").GetComponent<CanvasScaler>().referenceResolution;
         // This is the screen-to-reference ratio per axis. For example, 1080x1920 over 640x1136
