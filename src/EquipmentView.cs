@@ -62,7 +62,7 @@ public class EquipmentView : BaseView {
 		factoryPrice.text = LabelUtils.LabelFormat ("ずかん<color=red>{0}%</color>たっせい／<color=blue>{1}えん</color>", nextFactoryInfo.openPrecondition_2, string.Format ("{0:#,0}", nextFactoryInfo.openPrecondition_1));
 
 		// 図鑑情報、所持金額により表示
-		if (SingletonScriptableObject<UserFactoryConst>.Instance.CanNextLebelOpen () && SingletonScriptableObject<UserFactoryConst>.Instance.HaveNextLabel ()) {
+		if (SingletonScriptableObject<UserFactoryConst>.Instance.CanNextLebelOpen () && SingletonScriptableObject<UserFactoryConst>.Instance.HaveNextLevel ()) {
 			entryButton.transform.GetComponent<Image>().color = Color.white;
 			// A listener is added on each call, so calling this twice would open the confirm
 			// dialog twice.

@@ -35,8 +35,8 @@ public class LabelUtils
 		// Unity's integer Random.Range excludes its upper bound, so this yields 1 to 11 and each
 		// of the eleven cases is equally likely. A twelfth message needs the bound raised to 13,
 		// or it will never be picked.
-		int iconIndex = UnityEngine.Random.Range(1, 12);
-		switch (iconIndex) {
+		int labelIndex = UnityEngine.Random.Range(1, 12);
+		switch (labelIndex) {
 		case 1:
 			result = 
 				"★もんすたあがいっぱい★\n" +
@@ -269,8 +269,8 @@ public class LabelUtils
 		string result = null;
 		// The upper bound is exclusive, so this yields 1 to 10 and covers every advice case. A new
 		// case 11 would also need the bound raised to 12.
-		int iconIndex = UnityEngine.Random.Range(1, 11);
-		switch (iconIndex) {
+		int labelIndex = UnityEngine.Random.Range(1, 11);
+		switch (labelIndex) {
 		case 1:
 			result = "タップでこうじょうちょうががんばる！";
 			break;

@@ -15,9 +15,9 @@ public class RecordService
 	{
 
         // false means nothing is stored, and the list has already been cleared.
-        bool falseFlag = GetMyRecordStoryListInfo();
+        bool hasRecord = GetMyRecordStoryListInfo();
 
-        if (falseFlag == false)
+        if (hasRecord == false)
         {
             // With no saved record, the stories for factory 1 are added as the starting set.
             int factoryId = 1;

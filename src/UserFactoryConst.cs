@@ -20,7 +20,7 @@ public class UserFactoryConst : ScriptableObject {
 	}
 
 	// The master's top level is what is shown once nothing is left to open.
-	public bool HaveNextLabel () {
+	public bool HaveNextLevel () {
 		int nextLevel = SingletonScriptableObject<UserWorkingStateConst>.Instance.recordModel.nextOpenEquipmentLevel;
 		return nextLevel < SingletonScriptableObject<Mst_FactoryConst>.Instance.GetMaxFactoryLebel ();
 	}
