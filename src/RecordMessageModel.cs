@@ -8,12 +8,12 @@ using System;
 public class RecordMessageModel
 {
     /// <summary>
-    ///⑤ファクトリーID
+    /// ファクトリーID
     /// </summary>
     public int factoryId;
 
     /// <summary>
-    ///⑤入手レベル
+    /// 入手レベル
     /// </summary>
     public int factoryLevel = 1;
 

@@ -27,14 +27,13 @@ public class RecordService
 		// The callback is optional. It runs after the list has been loaded or seeded.
 		if(_callback != null)
 		{
-			//④views
 			_callback.Invoke();
 		}
 	}
 
 
 	/// <summary>
-	/// //①共有のみ JSONから現在持っている故事をローカルから取ってくる
+	/// 共有のみ JSONから現在持っている故事をローカルから取ってくる
 	/// </summary>
     public bool GetMyRecordStoryListInfo()
     {
