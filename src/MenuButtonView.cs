@@ -81,6 +81,7 @@ public class MenuButtonView : BaseView
 			return;
 		}
 
+		SoundManager.Instance.PlayButtonSE();
         RootContext.Instance.illustratedBookLoadCommand.Excute();
         menuTapCnt++;
     }

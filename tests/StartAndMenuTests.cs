@@ -21,7 +21,7 @@ public class StartAndMenuTests : GameTest {
 			string screen = Game.Do ("tap " + scene + "/Image");
 			Assert.Contains ("== " + scene + " ==", screen);
 			Assert.Contains (Menu + scene + "/Image: grey", screen);
-			Assert.Equal (scene != "IllustratedBook", screen.Contains ("(sound) SE_Yes"));
+			Assert.Contains ("(sound) SE_Yes", screen);
 			Assert.Equal (++taps, MenuButtonView.menuTapCnt);
 		}
 		string again = Game.Do ("tap Working/Image");
