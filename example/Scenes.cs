@@ -6,6 +6,7 @@ using UnityEngine.UI;
 
 public static class Scenes {
 	const string AdPage = "advertising.html";
+	const string AdPageIos = "advertising_ios.html";
 
 	public static void Build (string level) {
 		GameObject root = new GameObject (level);
@@ -70,6 +71,7 @@ public static class Scenes {
 
 	static void AdView (GameObject root, Type view, string webObjectName) {
 		dynamic adView = Add (root, view.Name, view).GetComponent<MonoBehaviour> ();
+		adView.Url_iOS = AdPageIos;
 		adView.Url_Android = AdPage;
 		adView.CreateWebObjectName = webObjectName;
 	}

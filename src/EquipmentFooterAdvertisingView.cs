@@ -41,6 +41,9 @@ public class EquipmentFooterAdvertisingView : MonoBehaviour {
 
 		// 広告URL決定
 		Url = Url_Android;
+		if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.OSXEditor) {
+			Url = Url_iOS;
+		}
 
 		// 広告Url表示
 		switch (Application.platform) {

@@ -37,6 +37,9 @@ public class IllustratedHeaderAdvertisingView : MonoBehaviour
 		webViewObject.SetMargins(left,top,right,bottom);
 		webViewObject.SetVisibility(true);
 		Url = Url_Android;
+		if(Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.OSXEditor){
+			Url = Url_iOS;
+		}
         switch (Application.platform)
         {
             case RuntimePlatform.OSXEditor:

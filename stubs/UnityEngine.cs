@@ -147,7 +147,8 @@ namespace UnityEngine {
 		// the level LoadLevel asked for; the player loads it once the current tap is over
 		internal static string levelToLoad;
 
-		public static RuntimePlatform platform => RuntimePlatform.Android;
+		// Android unless a test sets another
+		public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.Android;
 		public static string streamingAssetsPath => Path.Combine (AppContext.BaseDirectory, "StreamingAssets");
 		public static string loadedLevelName { get; internal set; }
 

@@ -28,6 +28,21 @@ public class AdvertisingTests : GameTest {
 	}
 
 	[Fact]
+	public void OnIosTheAdViewsLoadTheIosPage () {
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		try {
+			Game.Start ();
+			Game.Do ("tap IllustratedBook/Image");
+			Assert.EndsWith ("advertising_ios.html", WebView ("IllustratedHeaderWebView").url);
+			Assert.EndsWith ("advertising_ios.html", WebView ("IllustratedFooterWebView").url);
+			Game.Do ("tap Equipment/Image");
+			Assert.EndsWith ("advertising_ios.html", WebView ("EquipmentFooterWebView").url);
+		} finally {
+			Application.platform = RuntimePlatform.Android;
+		}
+	}
+
+	[Fact]
 	public void SetVisibilityHidesAndShowsTheWebView () {
 		Game.Start ();
 		Game.Do ("tap IllustratedBook/Image");
